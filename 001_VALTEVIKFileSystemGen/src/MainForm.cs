@@ -320,7 +320,11 @@ namespace VALTEVIK.FileSystemGen
                 }
                 else
                 {
-                    this.uxTreeView.SelectedNode.Remove();
+                    // Mono selects no node when the selected one is removed, so its parent is
+                    // selected first.
+                    TreeNode removed = this.uxTreeView.SelectedNode;
+                    this.uxTreeView.SelectedNode = removed.Parent;
+                    removed.Remove();
                 }
                 TreeNode node = (((NodeInfo) this.uxTreeView.SelectedNode.Tag).Type != NodeType.File) ? this.uxTreeView.SelectedNode : this.uxTreeView.SelectedNode.Parent;
                 this.uxTreeView.BeginUpdate();
@@ -1073,6 +1077,10 @@ namespace VALTEVIK.FileSystemGen
             this.uxTreeView.TabIndex = 4;
             this.uxTreeView.DragDrop += new System.Windows.Forms.DragEventHandler(this.uxTreeView_DragDrop);
             this.uxTreeView.DragEnter += new System.Windows.Forms.DragEventHandler(this.uxTreeView_DragEnter);
+            this.uxTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.uxTreeView_AfterSelect);
+            this.uxTreeView.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.uxTreeView_BeforeLabelEdit);
+            this.uxTreeView.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.uxTreeView_AfterLabelEdit);
+            this.uxTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.uxTreeView_NodeMouseClick);
             // 
             // uxGenerateStrip
             // 

@@ -519,10 +519,12 @@ namespace VALTEVIK.Benchmark {
 
 		private void uxRadioButton_NumberMessages_CheckedChanged(object sender, System.EventArgs e) {
 			uxTextBox_NumberMessages4.Enabled = uxRadioButton_NumberMessages4.Checked;
+			uxTextBox_NumberMessages6.Enabled = uxRadioButton_NumberMessages6.Checked;
 		}
 
 		private void uxRadioButton_Time_CheckedChanged(object sender, System.EventArgs e) {
 			uxTextBox_Timeout4.Enabled = uxRadioButton_Timeout4.Checked;
+			uxTextBox_Timeout6.Enabled = uxRadioButton_Timeout6.Checked;
 		}
 
 		private void uxRadioButton_UDP_CheckedChanged(object sender, System.EventArgs e) {
@@ -1336,6 +1338,7 @@ namespace VALTEVIK.Benchmark {
 			this.uxRadioButton_Timeout6.TabIndex = 1;
 			this.uxRadioButton_Timeout6.Text = "Timeout (sec):";
 			this.uxRadioButton_Timeout6.UseVisualStyleBackColor = true;
+			this.uxRadioButton_Timeout6.CheckedChanged += new System.EventHandler(this.uxRadioButton_Time_CheckedChanged);
 			//
 			// uxRadioButton_NumberMessages6
 			//
@@ -1348,6 +1351,7 @@ namespace VALTEVIK.Benchmark {
 			this.uxRadioButton_NumberMessages6.TabStop = true;
 			this.uxRadioButton_NumberMessages6.Text = "Number of messages:";
 			this.uxRadioButton_NumberMessages6.UseVisualStyleBackColor = true;
+			this.uxRadioButton_NumberMessages6.CheckedChanged += new System.EventHandler(this.uxRadioButton_NumberMessages_CheckedChanged);
 			//
 			// uxTextBox_NumberMessages6
 			//

@@ -301,7 +301,10 @@ namespace VALTEVIK.Benchmark
                 IPEndPoint ip = new IPEndPoint(_IPAddress, _Port);
                 // For UDP, connecting only fixes the default destination, so the later Send and
                 // Receive calls need no endpoint. For TCP it performs the handshake.
-                socket.BeginConnect(ip, new AsyncCallback(onConnected), socket);
+                IAsyncResult connecting = socket.BeginConnect(ip, new AsyncCallback(onConnected), socket);
+                // Mono never calls back a connect that completes at once, as every UDP one does.
+                if (connecting.CompletedSynchronously && Type.GetType("Mono.Runtime") != null)
+                    onConnected(connecting);
             }
             catch (SocketException err)
             {
