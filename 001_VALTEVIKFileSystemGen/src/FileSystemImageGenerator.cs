@@ -31,12 +31,15 @@ namespace VALTEVIK.FileSystemGen
             StringBuilder data = new StringBuilder();
             StringBuilder table = new StringBuilder();
             List<TreeNode> nodes = new List<TreeNode>();
+            // The index of each node's parent in nodes, -1 for the root.
+            List<int> parents = new List<int>();
 
             foreach (TreeNode root in this._Parameters.Nodes)
             {
                 nodes.Add(root);
+                parents.Add(-1);
             }
-            // The list grows while it is walked, so each node's children follow it.
+            // The lists grow while they are walked, so each node's children follow it.
             for (int index = 0; index < nodes.Count; index++)
             {
                 if (worker.CancellationPending)
@@ -59,11 +62,12 @@ namespace VALTEVIK.FileSystemGen
                     }
                 }
                 table.AppendFormat("    {{ {0}, {1}, {2}, {3} }},\n",
-                    ToCString(node.Text), node.Parent == null ? -1 : nodes.IndexOf(node.Parent), dataName, size);
+                    ToCString(node.Text), parents[index], dataName, size);
 
                 foreach (TreeNode child in node.Nodes)
                 {
                     nodes.Add(child);
+                    parents.Add(index);
                 }
             }
 
