@@ -65,6 +65,11 @@ namespace Tests
                 timeout6.Checked = true;
                 Assert.True(timeoutBox6.Enabled);
                 Assert.False(countBox6.Enabled);
+
+                MenuStrip menu = (MenuStrip)main.Controls.Find("uxMainMenu", true)[0];
+                ((ToolStripMenuItem)menu.Items["editToolStripMenuItem"]).DropDownItems["resetToDefaultValuesToolStripMenuItem"].PerformClick();
+                Assert.True(((RadioButton)main.Controls.Find("uxRadioButton_NumberMessages6", true)[0]).Checked);
+                Assert.True(countBox6.Enabled);
             }
             using (AboutForm about = new AboutForm())
             {

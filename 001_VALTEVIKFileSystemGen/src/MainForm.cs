@@ -89,10 +89,12 @@ namespace VALTEVIK.FileSystemGen
             if (Settings.Default.MainWinLeft > 0)
             {
                 base.Left = Settings.Default.MainWinLeft;
+                base.StartPosition = FormStartPosition.Manual;
             }
             if (Settings.Default.MainWinTop > 0)
             {
                 base.Top = Settings.Default.MainWinTop;
+                base.StartPosition = FormStartPosition.Manual;
             }
             if (Settings.Default.MainWinWidth > 0)
             {
@@ -404,6 +406,10 @@ namespace VALTEVIK.FileSystemGen
                 }
                 // Any exception from checking or opening the path is logged and ends generation,
                 // for example when the box still holds the placeholder text.
+                if (fullName == "<Specify Image File>")
+                {
+                    throw new ArgumentException("Illegal characters in path.");
+                }
                 outputFile = new FileInfo(fullName);
                 Log.Add(Log.Type.Normal, "Output image file: " + fullName, false);
             }

@@ -208,6 +208,7 @@ namespace VALTEVIK.Benchmark {
 
 			// With the defaults, TCP and false, this selects the message-count condition.
 			uxRadioButton_NumberMessages4.Checked = uxRadioButton_TCP.Checked ? !DefaultConitionIsTimeout : DefaultConitionIsTimeout;
+			uxRadioButton_NumberMessages6.Checked = uxRadioButton_TCP.Checked ? !DefaultConitionIsTimeout : DefaultConitionIsTimeout;
 		}
 
 		/// <summary>
