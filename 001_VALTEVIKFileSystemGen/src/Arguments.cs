@@ -39,6 +39,10 @@ namespace VALTEVIK.FileSystemGen
                 // Look for new parameters (-,/ or --) and a
                 // possible enclosed value (=,:)
                 Parts = Spliter.Split(Txt, 3);
+                // A token with no prefix is a value whole, even with "=" or ":" in it, such as
+                // C:\work\web.fnetfs.
+                if (Parts[0].Length > 0)
+                    Parts = new string[] { Txt };
 
                 // One part is a bare value, two is a parameter alone, three is a parameter with an
                 // inline value. Parts[0] is empty whenever a prefix was found.

@@ -298,7 +298,10 @@ namespace VALTEVIK.FileSystemGen
                 if (this.uxAddFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     TreeNode node = (((NodeInfo) this.uxTreeView.SelectedNode.Tag).Type != NodeType.File) ? this.uxTreeView.SelectedNode : this.uxTreeView.SelectedNode.Parent;
-                    TreeNode node2 = this.currentProject.AddFile(this.uxAddFileDialog.FileName, node);
+                    // Every file picked in the dialog is added; the last one added gets selected.
+                    TreeNode node2 = null;
+                    foreach (string fileName in this.uxAddFileDialog.FileNames)
+                        node2 = this.currentProject.AddFile(fileName, node) ?? node2;
                     if (node2 != null)
                     {
                         this.uxTreeView.BeginUpdate();

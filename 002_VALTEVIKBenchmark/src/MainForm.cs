@@ -274,10 +274,10 @@ namespace VALTEVIK.Benchmark {
 			try {
 				// Fetch parameters
 				System.Net.IPAddress remoteIP = System.Net.IPAddress.Parse(uxTextBox_RemoteIP4.Text);
-				// Parsed as Int16, so port text above 32767 throws OverflowException, which the
+				// Parsed as UInt16, so port text above 65535 throws OverflowException, which the
 				// catch below shows as a message.
-				int remotePort = System.Convert.ToInt16(uxTextBox_RemotePort4.Text);
-				// Same Int16 parse: sizes above 32767 bytes end in the catch.
+				int remotePort = System.Convert.ToUInt16(uxTextBox_RemotePort4.Text);
+				// Parsed as Int16: sizes above 32767 bytes end in the catch.
 				int packetSize = System.Convert.ToInt16(uxTextBox_PacketSize4.Text);
 				// The count is parsed even when the timeout condition is chosen, so an empty or
 				// non-numeric count field stops the send.
@@ -347,7 +347,9 @@ namespace VALTEVIK.Benchmark {
 						TextLocation = new System.Drawing.PointF((Target.Width / 2) - g.MeasureString(Text, TextFont).Width / 2, Target.Height / 2 - g.MeasureString(Text, TextFont).Height / 2);
 						break;
 				}
-				g.DrawString(Text, TextFont, new System.Drawing.SolidBrush(TextColor), TextLocation);
+				using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(TextColor)) {
+					g.DrawString(Text, TextFont, brush, TextLocation);
+				}
 			}
 		}
 
@@ -477,7 +479,7 @@ namespace VALTEVIK.Benchmark {
 			try {
 				// Fetch parameters
 				localIP = System.Net.IPAddress.Parse(uxComboBox_LocalIP4.Text);
-				localPort = System.Convert.ToInt16(uxTextBox_LocalPort4.Text);
+				localPort = System.Convert.ToUInt16(uxTextBox_LocalPort4.Text);
 
 				if (uxRadioButton_UDP.Checked) {
 					if (uxCheckBox_MulticastAddr4.Checked) {
@@ -552,7 +554,7 @@ namespace VALTEVIK.Benchmark {
 			try {
 				// Fetch parameters
 				System.Net.IPAddress remoteIP = System.Net.IPAddress.Parse(uxTextBox_RemoteIP6.Text);
-				int remotePort = System.Convert.ToInt16(uxTextBox_RemotePort6.Text);
+				int remotePort = System.Convert.ToUInt16(uxTextBox_RemotePort6.Text);
 				int packetSize = System.Convert.ToInt16(uxTextBox_PacketSize6.Text);
 				int numberMessages = System.Convert.ToInt32(uxTextBox_NumberMessages6.Text);
 				int packetDelay = System.Convert.ToInt32(uxTextBox_PacketDelay6.Text);
@@ -600,7 +602,7 @@ namespace VALTEVIK.Benchmark {
 			try {
 				// Fetch parameters
 				localIP = System.Net.IPAddress.Parse(uxComboBox_LocalIP6.Text);
-				localPort = System.Convert.ToInt16(uxTextBox_LocalPort6.Text);
+				localPort = System.Convert.ToUInt16(uxTextBox_LocalPort6.Text);
 
 				if (uxRadioButton_UDP.Checked) {
 					if (uxCheckBox_MulticastAddr6.Checked) {

@@ -192,6 +192,10 @@ namespace VALTEVIK.Benchmark
 				}
 				catch (SocketException e)
 				{
+					// Shutdown fails on a connection the peer has reset; the socket is released
+					// all the same.
+					foreignSocket.Close();
+					foreignSocket = null;
 					MessageBox.Show(e.Message);
 				}
 			}
@@ -302,6 +306,9 @@ namespace VALTEVIK.Benchmark
 			catch (ObjectDisposedException) { }
 			catch (SocketException e)
 			{
+                // Receiving goes on after a failed datagram, such as a reset from a sender that
+                // has already closed.
+                udpSocket.BeginReceiveFrom(dataBuffer, 0, dataBuffer.Length, SocketFlags.None, ref remoteEP, new AsyncCallback(onUDPReceiveData), udpSocket);
                 MessageBox.Show(e.Message);
 			}
 		}

@@ -308,6 +308,12 @@ namespace VALTEVIK.Benchmark
             }
             catch (SocketException err)
             {
+                // A socket option can fail after the socket was made; it is released here.
+                if (socket != null)
+                {
+                    socket.Close();
+                    socket = null;
+                }
                 doProgressChange("Connection failed.", 0, true);
                 MessageBox.Show(err.Message);
             }
@@ -370,6 +376,10 @@ namespace VALTEVIK.Benchmark
                 { }
                 catch (SocketException err)
                 {
+                    // A receiver that is gone makes the count exchange fail; the socket is
+                    // released all the same.
+                    lSocket.Close();
+                    socket = null;
                     MessageBox.Show(err.Message);
                 }
             }
@@ -476,6 +486,7 @@ namespace VALTEVIK.Benchmark
                 { }
                 catch (SocketException err)
                 {
+                    lSocket.Close();
                     doProgressChange("Error", 0, true);
                     MessageBox.Show(err.Message);
                 }
@@ -515,6 +526,7 @@ namespace VALTEVIK.Benchmark
                 { }
                 catch (SocketException err)
                 {
+                    lSocket.Close();
                     doProgressChange("Connection failed.", 0, true);
                     MessageBox.Show(err.Message);
                 }
