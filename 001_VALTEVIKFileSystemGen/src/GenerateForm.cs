@@ -143,15 +143,15 @@ namespace VALTEVIK.FileSystemGen
         private void uxGenerateImageBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // UserState may be null, in which case only the bar moves.
-            System.Windows.Forms.TreeNode nodeInfo = (System.Windows.Forms.TreeNode)e.UserState;
+            TreeNode node = (TreeNode)e.UserState;
 
             // The percentage must stay within the bar's range, by default 0 to 100.
             uxProgressBar.Value = e.ProgressPercentage;
             
-            if (nodeInfo != null)
+            if (node != null)
             {
-                uxCurrentFileLabel.Text = nodeInfo.FullPath;
-                Log.Add(Log.Type.Normal, "Generating: " + nodeInfo.FullPath);
+                uxCurrentFileLabel.Text = node.FullPath;
+                Log.Add(Log.Type.Normal, "Generating: " + node.FullPath);
             }
 
         }

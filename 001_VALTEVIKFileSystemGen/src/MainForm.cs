@@ -215,7 +215,7 @@ namespace VALTEVIK.FileSystemGen
         /// </summary>
         public bool LoadProject(string fileName)
         {
-            bool flag = false;
+            bool loaded = false;
             Project project = new Project(this.uxContextMenuStrip);
             if (project.LoadFromFile(fileName))
             {
@@ -224,13 +224,13 @@ namespace VALTEVIK.FileSystemGen
                 // Replacing the nodes keeps the NodeSorter set by CreateNewProject.
                 this.uxTreeView.Nodes.Add(this.currentProject.TreeNodes);
                 this.PostChangeProject();
-                flag = true;
+                loaded = true;
             }
             else
             {
                 Log.Add(Log.Type.Error, "Failed to load the " + fileName + " project.", true);
             }
-            return flag;
+            return loaded;
         }
 
         private void newProjectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -272,7 +272,6 @@ namespace VALTEVIK.FileSystemGen
             if ((this.uxTreeView.SelectedNode != null) && (this.uxAddDirBrowserDialog.ShowDialog() == DialogResult.OK))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                new DirectoryInfo(this.uxAddDirBrowserDialog.SelectedPath);
                 this.uxTreeView.BeginUpdate();
                 this.uxTreeView.SuspendLayout();
                 // New content goes into the selected folder or root. When a file is selected, it
@@ -299,15 +298,15 @@ namespace VALTEVIK.FileSystemGen
                 {
                     TreeNode node = (((NodeInfo) this.uxTreeView.SelectedNode.Tag).Type != NodeType.File) ? this.uxTreeView.SelectedNode : this.uxTreeView.SelectedNode.Parent;
                     // Every file picked in the dialog is added; the last one added gets selected.
-                    TreeNode node2 = null;
+                    TreeNode addedNode = null;
                     foreach (string fileName in this.uxAddFileDialog.FileNames)
-                        node2 = this.currentProject.AddFile(fileName, node) ?? node2;
-                    if (node2 != null)
+                        addedNode = this.currentProject.AddFile(fileName, node) ?? addedNode;
+                    if (addedNode != null)
                     {
                         this.uxTreeView.BeginUpdate();
                         node.Expand();
                         this.uxTreeView.Sort();
-                        this.uxTreeView.SelectedNode = node2;
+                        this.uxTreeView.SelectedNode = addedNode;
                         this.uxTreeView.EndUpdate();
                     }
                 }
@@ -344,14 +343,14 @@ namespace VALTEVIK.FileSystemGen
             if (this.uxTreeView.SelectedNode != null)
             {
                 TreeNode node = (((NodeInfo) this.uxTreeView.SelectedNode.Tag).Type != NodeType.File) ? this.uxTreeView.SelectedNode : this.uxTreeView.SelectedNode.Parent;
-                TreeNode node2 = this.currentProject.AddNewDir(node);
-                if (node2 != null)
+                TreeNode newDirNode = this.currentProject.AddNewDir(node);
+                if (newDirNode != null)
                 {
                     this.uxTreeView.BeginUpdate();
                     node.Expand();
                     this.uxTreeView.Sort();
-                    this.uxTreeView.SelectedNode = node2;
-                    node2.BeginEdit();
+                    this.uxTreeView.SelectedNode = newDirNode;
+                    newDirNode.BeginEdit();
                     this.uxTreeView.EndUpdate();
                 }
             }
@@ -416,9 +415,9 @@ namespace VALTEVIK.FileSystemGen
                 outputFile = new FileInfo(fullName);
                 Log.Add(Log.Type.Normal, "Output image file: " + fullName, false);
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Log.Add(Log.Type.Error, this.uxGenerateTextBox.Text + " error:" + exception2.Message, true);
+                Log.Add(Log.Type.Error, this.uxGenerateTextBox.Text + " error:" + exception.Message, true);
                 return;
             }
             // GetNodeCount(true) counts the nodes at every level, not just the top ones.

@@ -50,7 +50,7 @@ namespace VALTEVIK.FileSystemGen
         /// Executed when the application has command line arguments (i.e. allow CLI to do generation without GUI).
         /// </summary>
         /// <example>FileSystemGen /project=<path-to-file> [/output=<path-to-filename>] [/force]
-        /// Where <path-to-file> is the path to the project (*.fsgc) file.
+        /// Where <path-to-file> is the path to the project (*.fnetfs) file.
         /// Where [/output=<path-to-filename>] specifies the output file name that overrides the default name or user-specified name.
         /// Where [/force] parameter specifies forced overwrite of read-only output file.</example>
         /// <param name="args"></param>
