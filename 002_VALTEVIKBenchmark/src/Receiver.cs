@@ -320,18 +320,18 @@ namespace VALTEVIK.Benchmark
         /// <param name="asyn">The asyn.</param>
 		private void onTCPReceiveData(IAsyncResult asyn)
 		{
-			Socket UdpSocket = (Socket)asyn.AsyncState;
+			Socket tcpSocket = (Socket)asyn.AsyncState;
 			try
 			{
 				// Zero bytes means the peer closed its side, ending the run.
-				int dataLength = UdpSocket.EndReceive(asyn);
+				int dataLength = tcpSocket.EndReceive(asyn);
 
 				//Task is completed
 				if (dataLength == 0)
 				{
 					// Cleared first so a later closeSocket does not shut down this closed socket.
 					foreignSocket = null;
-					UdpSocket.Close();
+					tcpSocket.Close();
                     doProgressChange("Listening...", 0, true);
 
 					_Bytes = 0;
@@ -350,13 +350,13 @@ namespace VALTEVIK.Benchmark
 				_Bytes += dataLength;
 
 
-				UdpSocket.BeginReceive(dataBuffer, 0, dataBuffer.Length, SocketFlags.None, new AsyncCallback(onTCPReceiveData), foreignSocket);
+				tcpSocket.BeginReceive(dataBuffer, 0, dataBuffer.Length, SocketFlags.None, new AsyncCallback(onTCPReceiveData), foreignSocket);
 			}
 			catch (ObjectDisposedException) { }
 			catch (SocketException)
 			{
 				foreignSocket = null;
-				UdpSocket.Close();
+				tcpSocket.Close();
                 doProgressChange("Listening...", 0, true);
 
 				_Bytes = 0;

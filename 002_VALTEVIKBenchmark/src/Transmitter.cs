@@ -292,7 +292,7 @@ namespace VALTEVIK.Benchmark
 
                 // This sets the unicast TTL. For multicast destinations the separate
                 // MulticastTimeToLive value above applies.
-                socket.Ttl = (Int16)_Ttl;
+                socket.Ttl = _Ttl;
                 // The counters are cleared so that a repeated Start reports only the new run.
                 _Bytes = 0;
                 _Bytes_RX = 0;
