@@ -81,7 +81,7 @@ namespace VALTEVIK.Benchmark {
 		private System.Windows.Forms.Label uxLabel_LocalIP4;
 		private System.Windows.Forms.TabPage uxTabPageIP6;
 		private System.Windows.Forms.TabControl uxIP6Tabs;
-		private System.Windows.Forms.TabPage tabPage3;
+		private System.Windows.Forms.TabPage uxTabTx6;
 		private System.Windows.Forms.GroupBox uxGroupBox_Condition6;
 		private System.Windows.Forms.TextBox uxTextBox_Timeout6;
 		private System.Windows.Forms.RadioButton uxRadioButton_Timeout6;
@@ -102,7 +102,7 @@ namespace VALTEVIK.Benchmark {
 		private System.Windows.Forms.MaskedTextBox uxTextBox_RemoteIP6;
 		private System.Windows.Forms.Label uxLabel_RemotePort6;
 		private System.Windows.Forms.Label uxLabel_RemoteIP6;
-		private System.Windows.Forms.TabPage tabPage4;
+		private System.Windows.Forms.TabPage uxTabRx6;
 		private System.Windows.Forms.Button uxButton_LocalIpRefresh6;
 		private System.Windows.Forms.CheckBox uxCheckBox_MulticastAddr6;
 		private System.Windows.Forms.TextBox uxTextBox_MulticastAddr6;
@@ -507,13 +507,8 @@ namespace VALTEVIK.Benchmark {
 		}
 
 		private void uxStatusStrip_SizeChanged(object sender, System.EventArgs e) {
-			System.Drawing.Size tempSize_uxProgressBar;
-			System.Drawing.Size tempSize_uxStatusStrip;
-
-			tempSize_uxStatusStrip = uxStatusStrip.Size;
 			// Width tracks the status strip less 20 px, e.g. 692 gives 672.
-			tempSize_uxProgressBar = new System.Drawing.Size(tempSize_uxStatusStrip.Width - 20, uxProgressBar.Size.Height);
-			uxProgressBar.Size = tempSize_uxProgressBar;
+			uxProgressBar.Size = new System.Drawing.Size(uxStatusStrip.Size.Width - 20, uxProgressBar.Size.Height);
 		}
 
 		private void uxProgressBar_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
@@ -690,7 +685,7 @@ namespace VALTEVIK.Benchmark {
 			this.uxImageList = new System.Windows.Forms.ImageList(this.components);
 			this.uxTabPageIP6 = new System.Windows.Forms.TabPage();
 			this.uxIP6Tabs = new System.Windows.Forms.TabControl();
-			this.tabPage3 = new System.Windows.Forms.TabPage();
+			this.uxTabTx6 = new System.Windows.Forms.TabPage();
 			this.uxGroupBox_SendingSettings6 = new System.Windows.Forms.GroupBox();
 			this.uxGroupBox_Condition6 = new System.Windows.Forms.GroupBox();
 			this.uxTextBox_Timeout6 = new System.Windows.Forms.TextBox();
@@ -712,7 +707,7 @@ namespace VALTEVIK.Benchmark {
 			this.uxButton_Send6 = new System.Windows.Forms.Button();
 			this.uxTextBox_Iterations6 = new System.Windows.Forms.MaskedTextBox();
 			this.uxLabel_Iterations6 = new System.Windows.Forms.Label();
-			this.tabPage4 = new System.Windows.Forms.TabPage();
+			this.uxTabRx6 = new System.Windows.Forms.TabPage();
 			this.uxGroupBox_ReceivingSettings6 = new System.Windows.Forms.GroupBox();
 			this.uxButton_LocalIpRefresh6 = new System.Windows.Forms.Button();
 			this.uxCheckBox_MulticastAddr6 = new System.Windows.Forms.CheckBox();
@@ -753,11 +748,11 @@ namespace VALTEVIK.Benchmark {
 			this.uxGroupBox_ReceivingSettings4.SuspendLayout();
 			this.uxTabPageIP6.SuspendLayout();
 			this.uxIP6Tabs.SuspendLayout();
-			this.tabPage3.SuspendLayout();
+			this.uxTabTx6.SuspendLayout();
 			this.uxGroupBox_SendingSettings6.SuspendLayout();
 			this.uxGroupBox_Condition6.SuspendLayout();
 			this.uxGroupBox_SocketOptions6.SuspendLayout();
-			this.tabPage4.SuspendLayout();
+			this.uxTabRx6.SuspendLayout();
 			this.uxGroupBox_ReceivingSettings6.SuspendLayout();
 			this.uxGroupBox_ProcessPriority.SuspendLayout();
 			this.uxGroupBox_Protocol.SuspendLayout();
@@ -1267,8 +1262,8 @@ namespace VALTEVIK.Benchmark {
 			//
 			// uxIP6Tabs
 			//
-			this.uxIP6Tabs.Controls.Add(this.tabPage3);
-			this.uxIP6Tabs.Controls.Add(this.tabPage4);
+			this.uxIP6Tabs.Controls.Add(this.uxTabTx6);
+			this.uxIP6Tabs.Controls.Add(this.uxTabRx6);
 			this.uxIP6Tabs.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.uxIP6Tabs.ImageList = this.uxImageList;
 			this.uxIP6Tabs.Location = new System.Drawing.Point(3, 2);
@@ -1277,20 +1272,20 @@ namespace VALTEVIK.Benchmark {
 			this.uxIP6Tabs.Size = new System.Drawing.Size(674, 242);
 			this.uxIP6Tabs.TabIndex = 14;
 			//
-			// tabPage3
+			// uxTabTx6
 			//
-			this.tabPage3.Controls.Add(this.uxGroupBox_SendingSettings6);
-			this.tabPage3.Controls.Add(this.uxButton_Send6);
-			this.tabPage3.Controls.Add(this.uxTextBox_Iterations6);
-			this.tabPage3.Controls.Add(this.uxLabel_Iterations6);
-			this.tabPage3.ImageIndex = 0;
-			this.tabPage3.Location = new System.Drawing.Point(4, 23);
-			this.tabPage3.Name = "tabPage3";
-			this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage3.Size = new System.Drawing.Size(666, 215);
-			this.tabPage3.TabIndex = 0;
-			this.tabPage3.Text = "IPv6 Sending";
-			this.tabPage3.UseVisualStyleBackColor = true;
+			this.uxTabTx6.Controls.Add(this.uxGroupBox_SendingSettings6);
+			this.uxTabTx6.Controls.Add(this.uxButton_Send6);
+			this.uxTabTx6.Controls.Add(this.uxTextBox_Iterations6);
+			this.uxTabTx6.Controls.Add(this.uxLabel_Iterations6);
+			this.uxTabTx6.ImageIndex = 0;
+			this.uxTabTx6.Location = new System.Drawing.Point(4, 23);
+			this.uxTabTx6.Name = "uxTabTx6";
+			this.uxTabTx6.Padding = new System.Windows.Forms.Padding(3);
+			this.uxTabTx6.Size = new System.Drawing.Size(666, 215);
+			this.uxTabTx6.TabIndex = 0;
+			this.uxTabTx6.Text = "IPv6 Sending";
+			this.uxTabTx6.UseVisualStyleBackColor = true;
 			//
 			// uxGroupBox_SendingSettings6
 			//
@@ -1497,19 +1492,19 @@ namespace VALTEVIK.Benchmark {
 			this.uxLabel_Iterations6.TabIndex = 25;
 			this.uxLabel_Iterations6.Text = "Number of iterations:";
 			//
-			// tabPage4
+			// uxTabRx6
 			//
-			this.tabPage4.Controls.Add(this.uxGroupBox_ReceivingSettings6);
-			this.tabPage4.Controls.Add(this.uxButton_Receive6);
-			this.tabPage4.ImageIndex = 1;
-			this.tabPage4.Location = new System.Drawing.Point(4, 23);
-			this.tabPage4.Name = "tabPage4";
-			this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage4.Size = new System.Drawing.Size(666, 215);
-			this.tabPage4.TabIndex = 1;
-			this.tabPage4.Text = "IPv6 Receiving";
-			this.tabPage4.ToolTipText = "Refresh";
-			this.tabPage4.UseVisualStyleBackColor = true;
+			this.uxTabRx6.Controls.Add(this.uxGroupBox_ReceivingSettings6);
+			this.uxTabRx6.Controls.Add(this.uxButton_Receive6);
+			this.uxTabRx6.ImageIndex = 1;
+			this.uxTabRx6.Location = new System.Drawing.Point(4, 23);
+			this.uxTabRx6.Name = "uxTabRx6";
+			this.uxTabRx6.Padding = new System.Windows.Forms.Padding(3);
+			this.uxTabRx6.Size = new System.Drawing.Size(666, 215);
+			this.uxTabRx6.TabIndex = 1;
+			this.uxTabRx6.Text = "IPv6 Receiving";
+			this.uxTabRx6.ToolTipText = "Refresh";
+			this.uxTabRx6.UseVisualStyleBackColor = true;
 			//
 			// uxGroupBox_ReceivingSettings6
 			//
@@ -1847,15 +1842,15 @@ namespace VALTEVIK.Benchmark {
 			this.uxGroupBox_ReceivingSettings4.PerformLayout();
 			this.uxTabPageIP6.ResumeLayout(false);
 			this.uxIP6Tabs.ResumeLayout(false);
-			this.tabPage3.ResumeLayout(false);
-			this.tabPage3.PerformLayout();
+			this.uxTabTx6.ResumeLayout(false);
+			this.uxTabTx6.PerformLayout();
 			this.uxGroupBox_SendingSettings6.ResumeLayout(false);
 			this.uxGroupBox_SendingSettings6.PerformLayout();
 			this.uxGroupBox_Condition6.ResumeLayout(false);
 			this.uxGroupBox_Condition6.PerformLayout();
 			this.uxGroupBox_SocketOptions6.ResumeLayout(false);
 			this.uxGroupBox_SocketOptions6.PerformLayout();
-			this.tabPage4.ResumeLayout(false);
+			this.uxTabRx6.ResumeLayout(false);
 			this.uxGroupBox_ReceivingSettings6.ResumeLayout(false);
 			this.uxGroupBox_ReceivingSettings6.PerformLayout();
 			this.uxGroupBox_ProcessPriority.ResumeLayout(false);
